@@ -11,6 +11,11 @@ namespace App.Values
 			_value = value;
 		}
 
+		public override TypeCode CalcTypeCode()
+		{
+			return TypeCode.Double;
+		}
+
 		public override bool ToBoolean()
 		{
 			return Convert.ToBoolean(this._value);

@@ -6,6 +6,11 @@ namespace App.Values
 	{
 		private bool _value;
 
+		public BooleanValue(bool value)
+		{
+			this._value = value;
+		}
+
 		public override TypeCode CalcTypeCode()
 		{
 			return TypeCode.Boolean;

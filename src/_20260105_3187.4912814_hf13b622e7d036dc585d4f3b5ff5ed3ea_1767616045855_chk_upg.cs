@@ -6,6 +6,11 @@ namespace App.Values
 	{
 		private string _value;
 
+		public StringValue(string value)
+		{
+			this._value = value;
+		}
+
 		public override TypeCode CalcTypeCode()
 		{
 			return TypeCode.String;

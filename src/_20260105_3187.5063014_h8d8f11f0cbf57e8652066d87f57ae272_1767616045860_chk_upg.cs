@@ -1,3 +1,5 @@
+using System;
+
 namespace App.Values
 {
 	public sealed class UInt16Value : ValueBase
@@ -7,6 +9,11 @@ namespace App.Values
 		public UInt16Value(ushort value)
 		{
 			this._value = value;
+		}
+
+		public override TypeCode CalcTypeCode()
+		{
+			return TypeCode.UInt16;
 		}
 
 		/// <summary>

@@ -6,6 +6,11 @@ namespace App.Values
 	{
 		private sbyte _value;
 
+		public SByteValue(sbyte value)
+		{
+			this._value = value;
+		}
+
 		public override TypeCode CalcTypeCode()
 		{
 			return TypeCode.SByte;

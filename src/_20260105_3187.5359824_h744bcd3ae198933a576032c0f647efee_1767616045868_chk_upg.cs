@@ -6,6 +6,11 @@ namespace App.Values
 	{
 		private uint _value;
 
+		public UInt32Value(uint value)
+		{
+			this._value = value;
+		}
+
 		public override TypeCode CalcTypeCode()
 		{
 			return TypeCode.UInt32;
