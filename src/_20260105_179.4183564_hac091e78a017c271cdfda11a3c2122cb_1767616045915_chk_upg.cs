@@ -8,7 +8,7 @@ namespace App.Values
 
 		public DoubleValue(double value)
 		{
-			_value = value;
+			this._value = value;
 		}
 
 		public override TypeCode CalcTypeCode()
