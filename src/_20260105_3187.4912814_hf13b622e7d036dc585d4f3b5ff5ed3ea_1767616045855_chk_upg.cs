@@ -23,17 +23,15 @@ namespace App.Values
 
 		public override void SetValue(object value)
 		{
-			string text;
 			// A null input is stored as null, so ToBoolean afterwards reports false.
 			if (value == null)
 			{
-				text = null;
+				this._value = null;
 			}
 			else
 			{
-				text = Convert.ToString(value);
+				this._value = Convert.ToString(value);
 			}
-			this._value = text;
 		}
 
 		public override bool ToBoolean()
